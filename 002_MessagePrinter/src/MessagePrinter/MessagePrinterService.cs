@@ -1,0 +1,13 @@
+namespace MessagePrinter
+{
+    public class MessagePrinterService
+    {
+        #region Constructors
+
+        public MessagePrinterService()
+        {
+        }
+
+        #endregion Constructors
+    }
+}
