@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Products.Repository;
+
+namespace Products.Model
+{
+    public interface IProductRepository
+    {
+        IList<Product> GetProducts();
+    }
+}
