@@ -23,9 +23,8 @@ namespace CSVFileRepository
 
             var listOfPeopleFromCSV = new List<Person>();
             string[] readText = File.ReadAllLines("data.txt");
-            foreach (string s in readText)
+            foreach (string line in readText)
             {
-                var line = s;
                 string[] personData = line.Split(',');
                 Person personFromCSV = new Person();
                 personFromCSV.Id = int.Parse(personData[0].Trim());
