@@ -13,7 +13,7 @@ namespace WebServiceRepository
 
         public IEnumerable<Person> GetPeople()
         {
-            List<Person> p = new List<Person>()
+            return new List<Person>()
             {
                 new Person
                     {
@@ -36,8 +36,6 @@ namespace WebServiceRepository
                         LastName = "Tawfik", BirthDate = DateTime.Now
                     }
             };
-
-            return p;
         }
 
         public Person GetPerson(string firstName)
