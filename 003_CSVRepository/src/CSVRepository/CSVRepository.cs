@@ -42,7 +42,7 @@ namespace CSVFileRepository
             throw new NotImplementedException();
         }
 
-        public void UpdatePeople(IEnumerable<Person> updatedPeopele)
+        public void UpdatePeople(IEnumerable<Person> updatedPeople)
         {
             throw new NotImplementedException();
         }

@@ -53,7 +53,7 @@ namespace WebServiceRepository
             throw new NotImplementedException();
         }
 
-        public void UpdatePeople(IEnumerable<Person> updatedPeopele)
+        public void UpdatePeople(IEnumerable<Person> updatedPeople)
         {
             throw new NotImplementedException();
         } 

@@ -61,7 +61,7 @@ namespace SQLDatabaseRepository
             throw new NotImplementedException();
         }
 
-        public void UpdatePeople(IEnumerable<Person> updatedPeopele)
+        public void UpdatePeople(IEnumerable<Person> updatedPeople)
         {
             throw new NotImplementedException();
         }
