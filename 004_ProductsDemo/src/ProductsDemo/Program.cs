@@ -53,11 +53,11 @@ namespace ProductsDemo
         /// </summary>
         static void Main(string[] args)
         {
-            ConsoleUI IView = new ConsoleUI();
-            Products.Model.IProductRepository IRepo = new ProductRepository();
-            Products.Service.ProductService service = new Products.Service.ProductService(new Products.Model.ProductService(IRepo));
+            ConsoleUI view = new ConsoleUI();
+            Products.Model.IProductRepository repository = new ProductRepository();
+            Products.Service.ProductService service = new Products.Service.ProductService(new Products.Model.ProductService(repository));
 
-            _presenter = new ProductListPresenter(IView, service);
+            _presenter = new ProductListPresenter(view, service);
             _presenter.Display();
 
             Console.ReadKey();
